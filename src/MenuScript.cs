@@ -67,6 +67,12 @@ public class MenuScript : MonoBehaviour {
 
 	void Awake () {
 		
+		if(!PlayerPrefs.HasKey("ScreenWidth"))
+		{
+			PlayerPrefs.SetInt("ScreenWidth", Screen.width);
+			PlayerPrefs.SetInt("ScreenHeight", Screen.height);
+		}
+
 		if(PlayerPrefs.GetInt("Gear") == 0)
 		{
 			gearChangerSlider.value = 0;

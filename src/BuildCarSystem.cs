@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BuildCarSystem : MonoBehaviour {
+
+	public int currentSpoiler;
+}

@@ -1,0 +1,8 @@
+// Stand-in for Unity's Time: the length of the current frame, set by the Engine.
+namespace UnityEngine {
+
+	public static class Time {
+
+		public static float deltaTime;
+	}
+}
