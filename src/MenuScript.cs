@@ -61,7 +61,7 @@ public class MenuScript : MonoBehaviour {
 	public Button buttonControl;
 	public Sprite[] controlSprites;
 	public Slider gearChangerSlider;
-	int i;
+	int unitsIndex;
 	
 	RCC_Settings RCCSettings { get { return RCC_Settings.Instance; } }
 
@@ -429,19 +429,19 @@ public class MenuScript : MonoBehaviour {
 
 		if (PlayerPrefs.GetString ("Units") == "MPH") {
 
-			i = 1;
+			unitsIndex = 1;
 
 		}
 
 		else {
 
-			i = 0;
+			unitsIndex = 0;
 
 		}
 
-		i = 1 - i;
+		unitsIndex = 1 - unitsIndex;
 
-		if (i == 1) {
+		if (unitsIndex == 1) {
 
 			KMHChangerText.text = "MPH";
 			RCCSettings.units = RCC_Settings.Units.MPH;
